@@ -63,9 +63,11 @@ namespace MessageBoxStyle
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			base.OnSizeChanged(e);
-			GraphicsPath path = new GraphicsPath();
-			path.AddEllipse(0, 0, Width, Height);
-			this.Region = new Region(path);
+			using (GraphicsPath path = new GraphicsPath())
+			{
+				path.AddEllipse(0, 0, Width, Height);
+				this.Region = new Region(path);
+			}
 		}
 
 		protected override void OnMouseEnter(EventArgs e)
