@@ -41,13 +41,13 @@ namespace MessageBoxStyle.Tests
 		}
 
 		[Fact]
-		public void UnknownTypeLeavesSummaryAndDetailAlone()
+		public void UntypedBoxStillShowsSummaryAndDetail()
 		{
-			using (MessageBoxStyle_Ok box = new MessageBoxStyle_Ok("Error", "File not found", "x.txt is missing"))
+			using (MessageBoxStyle_Ok box = new MessageBoxStyle_Ok(DEFINE_MESSAGE.NULL, "File not found", "x.txt is missing"))
 			{
 				box.Show();
-				Assert.Equal("Abstract", box.Controls["label_Abstract"].Text);
-				Assert.Equal("", box.Controls["richTextBox_Detail"].Text);
+				Assert.Equal(" : File not found .", box.Controls["label_Abstract"].Text);
+				Assert.Equal(" : x.txt is missing", box.Controls["richTextBox_Detail"].Text);
 			}
 		}
 
